@@ -1,0 +1,21 @@
+// Stand-in for the engine: saved settings, kept in memory for the run.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public static class PlayerPrefs
+    {
+        private static readonly Dictionary<string, int> ints = new Dictionary<string, int>();
+
+        public static int GetInt(string key, int defaultValue)
+        {
+            int value;
+            return ints.TryGetValue(key, out value) ? value : defaultValue;
+        }
+
+        public static void SetInt(string key, int value)
+        {
+            ints[key] = value;
+        }
+    }
+}

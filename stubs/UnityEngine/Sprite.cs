@@ -1,0 +1,7 @@
+// Stand-in for the engine: an asset, with no content here.
+namespace UnityEngine
+{
+    public class Sprite : Object
+    {
+    }
+}
