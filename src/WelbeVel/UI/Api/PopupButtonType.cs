@@ -1,0 +1,8 @@
+namespace WelbeVel.UI.Api {
+    public enum PopupButtonType {
+        Yes,
+        No,
+        Close,
+        Oke
+    }
+}

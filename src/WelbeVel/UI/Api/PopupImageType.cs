@@ -1,0 +1,6 @@
+namespace WelbeVel.UI.Api {
+    public enum PopupImageType {
+        Button,
+        Body
+    }
+}
