@@ -1,12 +1,11 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.UI;
 using WelbeVel;
 using WelbeVel.Ads.Impl;
 using WelbeVel.UI.Impl;
+using static Scene;
 
 /// <summary>
 /// The start: does what the engine, the scene and the player would do. It builds the scene, sets
@@ -39,23 +38,23 @@ public static class Program
         Set(collection, "objects", objects);
         collection.gameObject.SetActive(true);
 
-        Button next = AddCollectionButton(collection, CollectionButton.ActionType.Next);
-        Button prev = AddCollectionButton(collection, CollectionButton.ActionType.Prev);
-        Button unassigned = AddCollectionButton(null, CollectionButton.ActionType.Next);
-        foreach (Button button in new[] { next, next, next, next, prev, prev, unassigned })
+        CollectionButton next = AddCollectionButton(collection, CollectionButton.ActionType.Next);
+        CollectionButton prev = AddCollectionButton(collection, CollectionButton.ActionType.Prev);
+        CollectionButton unassigned = AddCollectionButton(null, CollectionButton.ActionType.Next);
+        foreach (CollectionButton button in new[] { next, next, next, next, prev, prev, unassigned })
         {
-            button.onClick.Invoke();
+            Click(button);
             Console.WriteLine(button.gameObject.name + " clicked, active: " + string.Join(", ", objects.Where(o => o.activeSelf).Select(o => o.name)));
         }
     }
 
-    private static Button AddCollectionButton(Collection collection, CollectionButton.ActionType actionType)
+    private static CollectionButton AddCollectionButton(Collection collection, CollectionButton.ActionType actionType)
     {
         string name = collection == null ? "Unassigned" : actionType.ToString();
         CollectionButton button = new GameObject(name).AddComponent<CollectionButton>();
         Set(button, "collection", collection);
         Set(button, "actionType", actionType);
-        return button.GetComponent<Button>();
+        return button;
     }
 
     private static void PopupJob()
@@ -94,24 +93,23 @@ public static class Program
         reward.OnFailedToWatchEvent = Wired(popups.OnFailedToWatch);
         popups.OnWantToWatch = Wired(reward.WatchAd);
         reward.gameObject.SetActive(true);
-        Button rewardButton = reward.GetComponent<Button>();
 
-        rewardButton.onClick.Invoke();
+        Click(reward);
         Answer("No");
-        rewardButton.onClick.Invoke();
+        Click(reward);
         Answer("Yes");
         Answer("OK");
 
         WelbeVelManager.Advertisement.PreloadRewardedVideoAd();
         WelbeVelManager.Advertisement.SetRewardedVideoAdEnabledState(false);
         Console.WriteLine("Rewarded video preloaded and turned off");
-        rewardButton.onClick.Invoke();
+        Click(reward);
         Answer("Yes");
         Answer("OK");
 
         WelbeVelManager.Advertisement.SetRewardedVideoAdEnabledState(true);
         Console.WriteLine("Rewarded video turned on");
-        rewardButton.onClick.Invoke();
+        Click(reward);
         Answer("Yes");
         Console.WriteLine("Broom sprite: " + broom.sprite.name + ", lock shown: " + lockImage.enabled + ", lock label active: " + lockLabel.activeSelf);
 
@@ -134,7 +132,7 @@ public static class Program
         Console.WriteLine("== Analytics");
         RewardedVideoAnalytics analytics = new GameObject("Analytics button").AddComponent<RewardedVideoAnalytics>();
         Set(analytics, "label", "GoldenBroom");
-        analytics.GetComponent<Button>().onClick.Invoke();
+        Click(analytics);
     }
 
     private static void AdsJob()
@@ -151,36 +149,14 @@ public static class Program
     }
 
     /// <summary>
-    /// Prints the one popup showing, then clicks its button with that caption.
+    /// Prints the one popup showing, then presses its button with that caption.
     /// </summary>
     private static void Answer(string caption)
     {
-        PopupBase popup = UnityEngine.Object.FindObjectsOfType<PopupBase>().Single();
-        Console.WriteLine("Popup " + popup.Data.Name + ": " + string.Join(" / ", popup.Labels.Select(label => label.GetComponent<Text>().text))
-            + " [" + string.Join("] [", popup.Buttons.Select(button => button.Label.GetComponent<Text>().text)) + "]");
+        PopupBase popup = ShowingPopup();
+        Console.WriteLine("Popup " + popup.Data.Name + ": " + string.Join(" / ", popup.Labels.Select(label => Text(label)))
+            + " [" + string.Join("] [", popup.Buttons.Select(button => Text(button.Label))) + "]");
         Console.WriteLine("Player presses " + caption);
-        popup.Buttons.First(button => button.Label.GetComponent<Text>().text == caption).GetComponent<Button>().onClick.Invoke();
-    }
-
-    private static GameObject Inactive(string name)
-    {
-        GameObject gameObject = new GameObject(name);
-        gameObject.SetActive(false);
-        return gameObject;
-    }
-
-    /// <summary>
-    /// Sets a serialized field, as the scene does.
-    /// </summary>
-    private static void Set(object component, string field, object value)
-    {
-        component.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(component, value);
-    }
-
-    private static UnityEvent Wired(UnityAction action)
-    {
-        UnityEvent unityEvent = new UnityEvent();
-        unityEvent.AddListener(action);
-        return unityEvent;
+        Press(caption);
     }
 }

@@ -2,6 +2,10 @@ using UnityEngine;
 using Xunit;
 using static Scene;
 
+// The engine's statics (PlayerPrefs, PopupHandler, the objects on screen) are shared, so the tests
+// run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class CollectionTests
 {
     [Fact]

@@ -4,14 +4,10 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using WelbeVel.UI.Impl;
-using Xunit;
-
-// The engine's statics (PlayerPrefs, PopupHandler, the objects on screen) are shared, so the tests
-// run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// What the scene and the player do in the tests: set serialized fields, wire events and click.
+/// What the scene and the player do: set serialized fields, wire the Inspector's events, click, and
+/// answer the one popup showing. The tests do the same through it.
 /// </summary>
 public static class Scene
 {
@@ -41,7 +37,7 @@ public static class Scene
 
     public static PopupBase ShowingPopup()
     {
-        return Assert.Single(Object.FindObjectsOfType<PopupBase>());
+        return Object.FindObjectsOfType<PopupBase>().Single();
     }
 
     public static string Text(Component part)
