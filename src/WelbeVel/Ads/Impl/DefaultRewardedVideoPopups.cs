@@ -94,13 +94,13 @@ namespace WelbeVel.Ads.Impl
         /// </summary>
         private void Awake()
         {
-            PopupImageData bButton = new PopupImageData(PopupImageType.Button, buttonSprite);
+            PopupImageData buttonImage = new PopupImageData(PopupImageType.Button, buttonSprite);
             bodyImage = new PopupImageData(PopupImageType.Body, bodySprite);
 
-            // All three buttons share one PopupImageData instance, bButton.
-            yesButton = new PopupButtonData(PopupButtonType.Yes, PopupResultType.Succes, bButton, PopupLabelData.DefaultButtonWhiteYesLabel);
-            noButton = new PopupButtonData(PopupButtonType.No, PopupResultType.Unsucces, bButton, PopupLabelData.DefaultButtonWhiteNoLabel);
-            okButton = new PopupButtonData(PopupButtonType.Oke, PopupResultType.Succes, bButton, PopupLabelData.DefaultButtonWhiteOkLabel);
+            // All three buttons share one PopupImageData instance, buttonImage.
+            yesButton = new PopupButtonData(PopupButtonType.Yes, PopupResultType.Succes, buttonImage, PopupLabelData.DefaultButtonWhiteYesLabel);
+            noButton = new PopupButtonData(PopupButtonType.No, PopupResultType.Unsucces, buttonImage, PopupLabelData.DefaultButtonWhiteNoLabel);
+            okButton = new PopupButtonData(PopupButtonType.Oke, PopupResultType.Succes, buttonImage, PopupLabelData.DefaultButtonWhiteOkLabel);
         }
     }
 }
