@@ -10,7 +10,7 @@ using static Scene;
 /// <summary>
 /// The start: does what the engine, the scene and the player would do. It builds the scene, sets
 /// the serialized fields and wires the Inspector's events, then clicks as a player would and
-/// prints what each job does.
+/// prints what each part does.
 /// </summary>
 public static class Program
 {
@@ -19,14 +19,14 @@ public static class Program
         // The first scene holds the manager, so it wakes first.
         new GameObject("WelbeVelManager").AddComponent<WelbeVelManager>();
 
-        CollectionJob();
-        PopupJob();
-        RewardJob();
-        AnalyticsJob();
-        AdsJob();
+        CycleCollection();
+        QueuePopups();
+        UnlockReward();
+        LogAnalytics();
+        ShowAds();
     }
 
-    private static void CollectionJob()
+    private static void CycleCollection()
     {
         Console.WriteLine("== Collection");
         GameObject[] objects = new GameObject[3];
@@ -57,7 +57,7 @@ public static class Program
         return button;
     }
 
-    private static void PopupJob()
+    private static void QueuePopups()
     {
         Console.WriteLine("== Popups");
         PopupHandler.OnPopupShowEvent = (popupName, button, result) => Console.WriteLine("OnPopupShowEvent: " + popupName + ", " + button + ", " + result);
@@ -70,7 +70,7 @@ public static class Program
         Answer("OK");
     }
 
-    private static void RewardJob()
+    private static void UnlockReward()
     {
         Console.WriteLine("== Rewarded video");
         DefaultRewardedVideoPopups popups = Inactive("Reward popups").AddComponent<DefaultRewardedVideoPopups>();
@@ -127,7 +127,7 @@ public static class Program
         return reward;
     }
 
-    private static void AnalyticsJob()
+    private static void LogAnalytics()
     {
         Console.WriteLine("== Analytics");
         RewardedVideoAnalytics analytics = new GameObject("Analytics button").AddComponent<RewardedVideoAnalytics>();
@@ -135,7 +135,7 @@ public static class Program
         Click(analytics);
     }
 
-    private static void AdsJob()
+    private static void ShowAds()
     {
         Console.WriteLine("== Interstitial and banner");
         Action onClosed = () => Console.WriteLine("Interstitial closed");
